@@ -1,0 +1,58 @@
+using UnityEngine;
+
+using Boo.Lang;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class Logo : MonoBehaviour
+{
+	public bool Flag_preload;
+
+
+	public float time = 3;
+	public Texture2D logo;
+	public string next_lvl;
+	public GUIStyle button;
+	public float scale;
+	public float ScW;
+	public float ScH;
+
+	
+	public Logo()
+	{
+		time = 3;
+	}
+
+	public virtual void Update()
+	{
+		ScW = Screen.width;
+		ScH = Screen.height;
+		scale = ((float) ScH) / 1280f;
+		time -= Time.deltaTime;
+		if (!Flag_preload)
+		{
+			if (time <= 0 || Input.anyKey)
+			{
+				Application.LoadLevel((string) next_lvl);
+			}
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.DrawTexture(new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height), (Texture) logo);
+		if (Flag_preload && !(time > 0))
+		{
+			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((511 * scale) / 2))), 1100 * scale, 511 * scale, 158 * scale), string.Empty, button))
+			{
+				Flag_preload = false;
+				Application.LoadLevel((string) next_lvl);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+	
+}
