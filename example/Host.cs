@@ -13,7 +13,7 @@ public class Host
 	public const float frame = 1f / 30;
 
 	public string scene;
-	List<GUIControl> lastControls = new List<GUIControl>();
+	public List<GUIControl> controls = new List<GUIControl>();
 	HashSet<GameObject> started = new HashSet<GameObject>();
 	HashSet<GameObject> visible = new HashSet<GameObject>();
 	Dictionary<GameObject, GameObject> parent = new Dictionary<GameObject, GameObject>();
@@ -29,7 +29,7 @@ public class Host
 		started.Clear();
 		visible.Clear();
 		parent.Clear();
-		lastControls = new List<GUIControl>();
+		controls = new List<GUIControl>();
 		Application.levelToLoad = null;
 		scene = name;
 		if (name == "logo")
@@ -38,7 +38,8 @@ public class Host
 		}
 		else if (name == "menu")
 		{
-			new GameObject("Menu").AddComponent<Menu>();
+			string puzzles = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "zadachi.txt"));
+			new GameObject("Menu").AddComponent<Menu>().zadachi = new TextAsset(puzzles);
 		}
 		else if (name == "preloud")
 		{
@@ -135,7 +136,7 @@ public class Host
 			if (o.active)
 				o.transform.SendMessage("OnGUI");
 		}
-		lastControls = GUI.controls;
+		controls = GUI.controls;
 		foreach (GameObject cam in objects)
 		{
 			if (!cam.active || cam.camera == null)
@@ -194,17 +195,19 @@ public class Host
 			Frame();
 	}
 
-	// Presses the mouse for one frame at a pixel counted from the top left.
+	// Presses the mouse for one frame at a pixel counted from the top left, then lets it go for
+	// one more frame, so that the controls drawn last are those of the screen the press led to.
 	public void Press(float x, float y)
 	{
 		Input.mouseDown = true;
 		Input.mousePosition = new Vector3(x, Screen.height - y, 0);
 		Frame();
+		Frame();
 	}
 
 	public void Click(string name)
 	{
-		GUIControl c = lastControls.Find(k => k.style == name || k.text == name);
+		GUIControl c = controls.Find(k => k.style == name || k.text == name);
 		if (c == null)
 		{
 			Console.WriteLine("no control " + name);
@@ -232,7 +235,7 @@ public class Host
 	public void Show()
 	{
 		Console.WriteLine("controls:");
-		foreach (GUIControl c in lastControls)
+		foreach (GUIControl c in controls)
 			Console.WriteLine("  " + c.kind + " " + c.style + (c.text == "" ? "" : " \"" + c.text + "\"") + " at " + c.rect.x + ", " + c.rect.y + " size " + c.rect.width + " x " + c.rect.height);
 		Console.WriteLine("objects of scene " + scene + ":");
 		foreach (GameObject o in GameObject.scene)

@@ -88,6 +88,7 @@ public class Menu : MonoBehaviour
 	public int list_next;
 	public GUIStyle podlozka_zadach;
 	public Texture2D podlozka_zadach_off;
+	public TextAsset zadachi;
 
 	public virtual void Start()
 	{
@@ -115,6 +116,8 @@ public class Menu : MonoBehaviour
 		Global.skin_figure = Num_skyn;
 		Global.skin_on = Num_bk;
 		PlayerPrefs.SetInt("Num_skyn", Num_skyn);
+		Global.lines_z = zadachi.text.Split(new char[] {'\r', '\n'}, System.StringSplitOptions.RemoveEmptyEntries);
+		Global.max_z = Global.lines_z.Length;
 	}
 
 	public virtual void OnGUI()
