@@ -18,6 +18,13 @@ public class SceneTests
 		return host;
 	}
 
+	// The board code's move (1) or undo (-1) in a puzzle, taken in one frame.
+	static void Move(Host host, int hod)
+	{
+		host.Command("set hod_zadacha " + hod);
+		host.Command("wait 0.033");
+	}
+
 	static int Count(Host host, string name)
 	{
 		return host.controls.FindAll(c => c.style == name || c.text == name).Count;
@@ -58,5 +65,19 @@ public class SceneTests
 		Assert.Equal(2, Global.new_game_poz);
 		Assert.Equal(900, JsJester.Js_maxDepth);
 		Assert.Equal("preloud", host.scene);
+	}
+
+	[Fact]
+	public void PuzzleIsLostOnceItsStarsAndMovesAreSpent()
+	{
+		Global.game_play_num = 2;
+		Global.lose_zadacha = false;
+		Host host = Open("game");
+		for (int i = 0; i < 10; i++)
+			Move(host, 1);
+		Assert.False(Global.lose_zadacha);
+		Move(host, 1);
+		host.Command("wait 0.033");
+		Assert.True(Global.lose_zadacha);
 	}
 }

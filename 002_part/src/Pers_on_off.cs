@@ -76,6 +76,7 @@ public class Pers_on_off : MonoBehaviour {
 
 			if (star_all <= 0 && nam_over <= 0)
 			{
+				Global.lose_zadacha = true;
 			}
 
 			// Each move or undo is consumed by resetting hod_zadacha to 0, so it counts once.
