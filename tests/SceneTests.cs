@@ -95,13 +95,13 @@ public class SceneTests
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("Num_skyn", 4);
 		PlayerPrefs.SetInt("Num_bk", 2);
-		PlayerPrefs.SetInt("Num_sound", 1);
+		PlayerPrefs.SetInt("Num_sound", 0);
 		PlayerPrefs.SetInt("Num_scill", 800);
-		Global.sound = 0;
+		Global.sound = 1;
 		Host host = Open("menu");
 		Assert.Equal(4, Global.skin_figure);
 		Assert.Equal(2, Global.skin_on);
-		Assert.Equal(1, Global.sound);
+		Assert.Equal(0, Global.sound);
 		host.Command("click newgame");
 		host.Command("click Go_next");
 		Assert.Equal(1, Count(host, "Skill_4"));
@@ -227,7 +227,7 @@ public class SceneTests
 	public void OptionsPanelSlidesAndSavesSkinsBoardAndSound()
 	{
 		PlayerPrefs.DeleteAll();
-		PlayerPrefs.SetInt("Num_skyn", 6);
+		PlayerPrefs.SetInt("Num_skyn", 8);
 		PlayerPrefs.SetInt("Num_bk", 3);
 		Global.opt_game = false;
 		Host host = Open("game");
@@ -245,6 +245,11 @@ public class SceneTests
 		host.Command("click sound_on");
 		Assert.Equal(0, Global.sound);
 		Assert.Equal(0, PlayerPrefs.GetInt("Num_sound"));
+		host.Command("load game");
+		host.Command(oneFrame);
+		Assert.Equal(0, Global.sound);
+		options = Script<Option_game>("Option_game");
+		host.Command("wait 140");
 		host.Command("click sound_off");
 		Assert.Equal(1, Global.sound);
 		Assert.Equal(1, PlayerPrefs.GetInt("Num_sound"));
@@ -321,6 +326,7 @@ public class SceneTests
 		Move(host, 1);
 		host.Command(oneFrame);
 		Assert.True(Global.lose_zadacha);
+		Assert.Equal(0, Global.zvezd_sum);
 	}
 
 	[Fact]
@@ -395,7 +401,7 @@ public class SceneTests
 		Assert.Equal(2.5f, offset.poz_x);
 		Assert.Equal(0.5f, offset.poz_z);
 		host.Command("set go_move true");
-		host.Command(oneFrame);
+		host.Command("wait 0.1");
 		Assert.Equal(GameObject.Find("piece_e2_anchor").transform.position, offset.transform.position);
 		Assert.Equal(0f, offset.poz_x);
 		host.Command("set go_move false");

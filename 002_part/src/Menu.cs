@@ -105,7 +105,7 @@ public class Menu : MonoBehaviour
 		{
 			Num_bk = PlayerPrefs.GetInt("Num_bk");
 		}
-		if (PlayerPrefs.GetInt("Num_sound") != 0)
+		if (PlayerPrefs.HasKey("Num_sound"))
 		{
 			Num_sound = PlayerPrefs.GetInt("Num_sound");
 		}
@@ -116,6 +116,7 @@ public class Menu : MonoBehaviour
 		Global.skin_figure = Num_skyn;
 		Global.skin_on = Num_bk;
 		PlayerPrefs.SetInt("Num_skyn", Num_skyn);
+		PlayerPrefs.SetInt("Num_bk", Num_bk);
 		Global.lines_z = zadachi.text.Split(new char[] {'\r', '\n'}, System.StringSplitOptions.RemoveEmptyEntries);
 		Global.max_z = Global.lines_z.Length;
 	}
@@ -123,7 +124,8 @@ public class Menu : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		Global.sound = Num_sound;
-		adv_time += Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+			adv_time += Time.deltaTime;
 		if (adv_time > 20)
 		{
 			adv_num = Random.Range(1, 24);

@@ -75,7 +75,7 @@ public class Option_game : MonoBehaviour
 		{
 			Num_bk = PlayerPrefs.GetInt("Num_bk");
 		}
-		if (PlayerPrefs.GetInt("Num_sound") != 0)
+		if (PlayerPrefs.HasKey("Num_sound"))
 		{
 			Num_sound = PlayerPrefs.GetInt("Num_sound");
 		}
@@ -101,7 +101,8 @@ public class Option_game : MonoBehaviour
 		}
 		if (Global.opt_game)
 		{
-			viezd -= speed * Time.deltaTime;
+			if (Event.current.type == EventType.Repaint)
+				viezd -= speed * Time.deltaTime;
 			if (!(viezd >= 0))
 			{
 				viezd = 0;
@@ -109,7 +110,8 @@ public class Option_game : MonoBehaviour
 		}
 		else
 		{
-			viezd += speed * Time.deltaTime;
+			if (Event.current.type == EventType.Repaint)
+				viezd += speed * Time.deltaTime;
 			if (!(viezd <= 683))
 			{
 				viezd = 683;
@@ -118,7 +120,7 @@ public class Option_game : MonoBehaviour
 		if (GUI.Button(new Rect((float) ((Screen.width - (365 * scale)) + (viezd * scale)), ((float) Screen.height) - (164 * scale), 159 * scale, 138 * scale), string.Empty, opt_skins))
 		{
 			Num_skyn++;
-			if (Num_skyn > 6)
+			if (Num_skyn > 8)
 			{
 				Num_skyn = 1;
 			}

@@ -123,7 +123,7 @@ public class Pers_on_off : MonoBehaviour {
 			}
 
 			// Running out of moves costs a star and refills: 3 moves at 2 stars, 2 at 1, 4 at 0.
-			if (nam_over == 0)
+			if (nam_over == 0 && star_all > 0)
 			{
 				star_all -= 1;
 

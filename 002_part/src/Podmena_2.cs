@@ -23,7 +23,8 @@ public class Podmena_2 : MonoBehaviour {
 	void Update () {
 		if (Global.go_move == true)
 		{
-			worlp_pozition = transform.position;
+			if (transform.position != point_prevazka.position)
+				worlp_pozition = transform.position;
 			
 			transform.position = point_prevazka.position;
 		}

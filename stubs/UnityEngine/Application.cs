@@ -76,6 +76,11 @@ namespace UnityEngine
 			Values()[key] = value.ToString();
 		}
 
+		public static bool HasKey(string key)
+		{
+			return Values().ContainsKey(key);
+		}
+
 		public static string GetString(string key)
 		{
 			string s;

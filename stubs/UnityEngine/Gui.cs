@@ -28,6 +28,19 @@ namespace UnityEngine
 		}
 	}
 
+	public enum EventType
+	{
+		Layout,
+		Repaint
+	}
+
+	// The GUI event of an OnGUI call. The host calls OnGUI once a frame, as its repaint.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public class GUIControl
 	{
 		public string kind;

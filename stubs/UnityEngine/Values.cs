@@ -14,6 +14,26 @@ namespace UnityEngine
 			this.z = z;
 		}
 
+		public static bool operator ==(Vector3 a, Vector3 b)
+		{
+			return a.x == b.x && a.y == b.y && a.z == b.z;
+		}
+
+		public static bool operator !=(Vector3 a, Vector3 b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Vector3 && this == (Vector3) other;
+		}
+
+		public override int GetHashCode()
+		{
+			return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode();
+		}
+
 		public override string ToString()
 		{
 			return "(" + x + ", " + y + ", " + z + ")";
