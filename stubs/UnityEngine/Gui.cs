@@ -30,7 +30,6 @@ namespace UnityEngine
 
 	public enum EventType
 	{
-		Layout,
 		Repaint
 	}
 
