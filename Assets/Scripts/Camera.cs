@@ -12,8 +12,7 @@ public class Camera : MonoBehaviour {
         if (!this.stop) {
             // Runs every frame until OnBecameVisible fires, so the side view widens by 0.3 per
             // frame.
-            global::UnityEngine.Camera cam = (global::UnityEngine.Camera)GameObject.Find("CameraSide").camera;
-            cam.orthographicSize += 0.3F;
+            GameObject.Find("CameraSide").camera.orthographicSize += 0.3F;
         }
         if (!Global.go_move) {
             this.time += Time.deltaTime;

@@ -27,26 +27,26 @@ public class Logo : MonoBehaviour
 	{
 		ScW = Screen.width;
 		ScH = Screen.height;
-		scale = ((float) ScH) / 1280f;
+		scale = ScH / 1280f;
 		time -= Time.deltaTime;
 		if (!Flag_preload)
 		{
 			if (time <= 0 || Input.anyKey)
 			{
-				Application.LoadLevel((string) next_lvl);
+				Application.LoadLevel(next_lvl);
 			}
 		}
 	}
 
 	public virtual void OnGUI()
 	{
-		GUI.DrawTexture(new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height), (Texture) logo);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), logo);
 		if (Flag_preload && !(time > 0))
 		{
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((511 * scale) / 2))), 1100 * scale, 511 * scale, 158 * scale), string.Empty, button))
+			if (GUI.Button(new Rect((Screen.width / 2) - (((511 * scale) / 2)), 1100 * scale, 511 * scale, 158 * scale), string.Empty, button))
 			{
 				Flag_preload = false;
-				Application.LoadLevel((string) next_lvl);
+				Application.LoadLevel(next_lvl);
 			}
 		}
 	}

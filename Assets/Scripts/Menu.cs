@@ -94,7 +94,7 @@ public class Menu : MonoBehaviour
 	{
 		ScW = Screen.width;
 		ScH = Screen.height;
-		scale = ((float) ScH) / 1280f;
+		scale = ScH / 1280f;
 		adv_num = Random.Range(1, 23);
 		Num_scill = PlayerPrefs.GetInt("Num_scill");
 		if (PlayerPrefs.GetInt("Num_skyn") != 0)
@@ -133,18 +133,18 @@ public class Menu : MonoBehaviour
 		}
 		if (menu_status != 0)
 		{
-			GUI.DrawTexture(new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height), (Texture) fon_);
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fon_);
 		}
 		if (menu_status == 0)
 		{
-			GUI.DrawTexture(new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height), (Texture) fon_3);
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((511 * scale) * 1f / 2))), 950 * scale, (511 * scale) * 1f, (158 * scale) * 1f), string.Empty, newgame))
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fon_3);
+			if (GUI.Button(new Rect((Screen.width / 2) - (((511 * scale) / 2)), 950 * scale, 511 * scale, 158 * scale), string.Empty, newgame))
 			{
 				menu_status = 1;
 			}
 			if (PlayerPrefs.GetString("Save_Chess") != string.Empty)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((209 * scale) * 1.8f / 2))), 735 * scale, (209 * scale) * 1.8f, (111 * scale) * 1.8f), string.Empty, continue_))
+				if (GUI.Button(new Rect((Screen.width / 2) - (((209 * scale) * 1.8f / 2)), 735 * scale, (209 * scale) * 1.8f, (111 * scale) * 1.8f), string.Empty, continue_))
 				{
 					JsJester.Js_maxDepth = PlayerPrefs.GetInt("Num_scill");
 					Global.skin_figure = PlayerPrefs.GetInt("Num_skyn");
@@ -155,183 +155,183 @@ public class Menu : MonoBehaviour
 					Application.LoadLevel("preloud");
 				}
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) + (250 * scale)), 200 * scale, (58 * scale) * 1.8f, (58 * scale) * 1.8f), string.Empty, twet_))
+			if (GUI.Button(new Rect((Screen.width / 2) + (250 * scale), 200 * scale, (58 * scale) * 1.8f, (58 * scale) * 1.8f), string.Empty, twet_))
 			{
 				Application.OpenURL("https://twitter.com/ExampleGames");
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) + (120 * scale)), 200 * scale, (58 * scale) * 1.8f, (58 * scale) * 1.8f), string.Empty, FB_))
+			if (GUI.Button(new Rect((Screen.width / 2) + (120 * scale), 200 * scale, (58 * scale) * 1.8f, (58 * scale) * 1.8f), string.Empty, FB_))
 			{
 				Application.OpenURL("http://www.facebook.com/ExampleGames");
 			}
-			if (GUI.Button(new Rect(((float) 20) * scale, ((float) 20) * scale, (97 * scale) * 1.8f, (89 * scale) * 1.8f), string.Empty, rate_me))
+			if (GUI.Button(new Rect(20 * scale, 20 * scale, (97 * scale) * 1.8f, (89 * scale) * 1.8f), string.Empty, rate_me))
 			{
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.chess");
 			}
-			if (GUI.Button(new Rect(((float) 20) * scale, ((float) 215) * scale, (122 * scale) * 1.5f, (76 * scale) * 1.5f), string.Empty, PJ))
+			if (GUI.Button(new Rect(20 * scale, 215 * scale, (122 * scale) * 1.5f, (76 * scale) * 1.5f), string.Empty, PJ))
 			{
 				Application.OpenURL("http://www.games.example/android.html");
 			}
-			if (GUI.Button(new Rect(((float) 20) * scale, ((float) 385) * scale, (123 * scale) * 1.5f, (94 * scale) * 1.5f), string.Empty, More_Games))
+			if (GUI.Button(new Rect(20 * scale, 385 * scale, (123 * scale) * 1.5f, (94 * scale) * 1.5f), string.Empty, More_Games))
 			{
 				Application.OpenURL("http://games.example/android/moregames.html");
 			}
 			if (adv_num == 1)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_01))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_01))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_01.html");
 				}
 			}
 			if (adv_num == 2)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_02))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_02))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_02.html");
 				}
 			}
 			if (adv_num == 3)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_03))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_03))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_03.html");
 				}
 			}
 			if (adv_num == 4)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_04))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_04))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_04.html");
 				}
 			}
 			if (adv_num == 5)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_05))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_05))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_05.html");
 				}
 			}
 			if (adv_num == 6)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_06))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_06))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_06.html");
 				}
 			}
 			if (adv_num == 7)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_07))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_07))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_07.html");
 				}
 			}
 			if (adv_num == 8)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_08))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_08))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_08.html");
 				}
 			}
 			if (adv_num == 9)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_09))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_09))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_09.html");
 				}
 			}
 			if (adv_num == 10)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_10))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_10))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_10.html");
 				}
 			}
 			if (adv_num == 11)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_11))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_11))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_11.html");
 				}
 			}
 			if (adv_num == 12)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_12))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_12))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_12.html");
 				}
 			}
 			if (adv_num == 13)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_13))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_13))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_13.html");
 				}
 			}
 			if (adv_num == 14)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_14))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_14))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_14.html");
 				}
 			}
 			if (adv_num == 15)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_15))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_15))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_15.html");
 				}
 			}
 			if (adv_num == 16)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_16))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_16))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_16.html");
 				}
 			}
 			if (adv_num == 17)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_17))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_17))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_17.html");
 				}
 			}
 			if (adv_num == 18)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_18))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_18))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_18.html");
 				}
 			}
 			if (adv_num == 19)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_19))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_19))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_19.html");
 				}
 			}
 			if (adv_num == 20)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_20))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_20))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_20.html");
 				}
 			}
 			if (adv_num == 21)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_21))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_21))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_21.html");
 				}
 			}
 			if (adv_num == 22)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_22))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_22))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_22.html");
 				}
 			}
 			if (adv_num > 22)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (190 * scale)), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_23))
+				if (GUI.Button(new Rect((Screen.width / 2) + (190 * scale), 380 * scale, 161 * scale, 161 * scale), string.Empty, adv_23))
 				{
 					Application.OpenURL("http://games.example/androidstatic/adv_23.html");
 				}
@@ -349,44 +349,44 @@ public class Menu : MonoBehaviour
 			}
 			if (Num_type == 1)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((516 * scale) / 2))), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_W);
+				GUI.Label(new Rect((Screen.width / 2) - (((516 * scale) / 2)), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_W);
 				Global.new_game_poz = 0;
 				Global.player_wite = 1;
 			}
 			if (Num_type == 2)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((516 * scale) / 2))), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_B);
+				GUI.Label(new Rect((Screen.width / 2) - (((516 * scale) / 2)), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_B);
 				Global.new_game_poz = 0;
 				Global.player_wite = -1;
 			}
 			if (Num_type == 3)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((516 * scale) / 2))), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_Zadachnik);
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((209 * scale) * 1.5f / 2))), 700 * scale, (209 * scale) * 1.5f, (111 * scale) * 1.5f), string.Empty, Go_next))
+				GUI.Label(new Rect((Screen.width / 2) - (((516 * scale) / 2)), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_Zadachnik);
+				if (GUI.Button(new Rect((Screen.width / 2) - (((209 * scale) * 1.5f / 2)), 700 * scale, (209 * scale) * 1.5f, (111 * scale) * 1.5f), string.Empty, Go_next))
 				{
 					menu_status = 5;
 				}
 			}
 			if (Num_type == 4)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((516 * scale) / 2))), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_2pl);
+				GUI.Label(new Rect((Screen.width / 2) - (((516 * scale) / 2)), 100 * scale, 516 * scale, 493 * scale), string.Empty, type_2pl);
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (290 * scale)), 280 * scale, 118 * scale, 133 * scale), string.Empty, to_left))
+			if (GUI.Button(new Rect((Screen.width / 2) - (290 * scale), 280 * scale, 118 * scale, 133 * scale), string.Empty, to_left))
 			{
 				Num_type--;
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) + (180 * scale)), 280 * scale, 118 * scale, 133 * scale), string.Empty, to_right))
+			if (GUI.Button(new Rect((Screen.width / 2) + (180 * scale), 280 * scale, 118 * scale, 133 * scale), string.Empty, to_right))
 			{
 				Num_type++;
 			}
 			if (Num_type != 3)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((209 * scale) * 1.5f / 2))), 700 * scale, (209 * scale) * 1.5f, (111 * scale) * 1.5f), string.Empty, Go_next))
+				if (GUI.Button(new Rect((Screen.width / 2) - (((209 * scale) * 1.5f / 2)), 700 * scale, (209 * scale) * 1.5f, (111 * scale) * 1.5f), string.Empty, Go_next))
 				{
 					menu_status = 2;
 				}
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((208 * scale) * 1.5f / 2))), 920 * scale, (208 * scale) * 1.5f, (79 * scale) * 1.5f), string.Empty, Go_back))
+			if (GUI.Button(new Rect((Screen.width / 2) - (((208 * scale) * 1.5f / 2)), 920 * scale, (208 * scale) * 1.5f, (79 * scale) * 1.5f), string.Empty, Go_back))
 			{
 				menu_status = 0;
 			}
@@ -403,37 +403,37 @@ public class Menu : MonoBehaviour
 			}
 			if (Num_scill == 50)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((488 * scale) / 2))), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_1);
+				GUI.Label(new Rect((Screen.width / 2) - (((488 * scale) / 2)), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_1);
 			}
 			if (Num_scill == 700)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((488 * scale) / 2))), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_2);
+				GUI.Label(new Rect((Screen.width / 2) - (((488 * scale) / 2)), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_2);
 			}
 			if (Num_scill == 750)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((488 * scale) / 2))), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_3);
+				GUI.Label(new Rect((Screen.width / 2) - (((488 * scale) / 2)), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_3);
 			}
 			if (Num_scill == 800)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((488 * scale) / 2))), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_4);
+				GUI.Label(new Rect((Screen.width / 2) - (((488 * scale) / 2)), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_4);
 			}
 			if (Num_scill == 850)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((488 * scale) / 2))), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_5);
+				GUI.Label(new Rect((Screen.width / 2) - (((488 * scale) / 2)), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_5);
 			}
 			if (Num_scill == 900)
 			{
-				GUI.Label(new Rect((float) ((Screen.width / 2) - (((488 * scale) / 2))), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_6);
+				GUI.Label(new Rect((Screen.width / 2) - (((488 * scale) / 2)), 100 * scale, 488 * scale, 484 * scale), string.Empty, Skill_6);
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (310 * scale)), 220 * scale, 118 * scale, 133 * scale), string.Empty, to_left))
+			if (GUI.Button(new Rect((Screen.width / 2) - (310 * scale), 220 * scale, 118 * scale, 133 * scale), string.Empty, to_left))
 			{
 				Num_scill -= 50;
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) + (200 * scale)), 220 * scale, 118 * scale, 133 * scale), string.Empty, to_right))
+			if (GUI.Button(new Rect((Screen.width / 2) + (200 * scale), 220 * scale, 118 * scale, 133 * scale), string.Empty, to_right))
 			{
 				Num_scill += 50;
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((209 * scale) * 1.5f / 2))), 700 * scale, (209 * scale) * 1.5f, (111 * scale) * 1.5f), string.Empty, Go_next))
+			if (GUI.Button(new Rect((Screen.width / 2) - (((209 * scale) * 1.5f / 2)), 700 * scale, (209 * scale) * 1.5f, (111 * scale) * 1.5f), string.Empty, Go_next))
 			{
 				Global.game_play_num = 1;
 				JsJester.Js_maxDepth = Num_scill;
@@ -443,28 +443,28 @@ public class Menu : MonoBehaviour
 				PlayerPrefs.Save();
 				Application.LoadLevel("preloud");
 			}
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((208 * scale) * 1.5f / 2))), 920 * scale, (208 * scale) * 1.5f, (79 * scale) * 1.5f), string.Empty, Go_back))
+			if (GUI.Button(new Rect((Screen.width / 2) - (((208 * scale) * 1.5f / 2)), 920 * scale, (208 * scale) * 1.5f, (79 * scale) * 1.5f), string.Empty, Go_back))
 			{
 				menu_status = 1;
 			}
 		}
 		if (menu_status == 5)
 		{
-			GUI.DrawTexture(new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height), (Texture) fon_2);
-			if (GUI.Button(new Rect((float) ((Screen.width / 2) - (((208 * scale) * 1.5f / 2))), 920 * scale, (208 * scale) * 1.5f, (79 * scale) * 1.5f), string.Empty, Go_back))
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fon_2);
+			if (GUI.Button(new Rect((Screen.width / 2) - (((208 * scale) * 1.5f / 2)), 920 * scale, (208 * scale) * 1.5f, (79 * scale) * 1.5f), string.Empty, Go_back))
 			{
 				menu_status = 1;
 			}
 			if ((Global.max_z - (list_next * 9)) > 9)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) + (150 * scale)), 650 * scale, 118 * scale, 133 * scale), string.Empty, to_right))
+				if (GUI.Button(new Rect((Screen.width / 2) + (150 * scale), 650 * scale, 118 * scale, 133 * scale), string.Empty, to_right))
 				{
 					list_next++;
 				}
 			}
 			if (list_next > 0)
 			{
-				if (GUI.Button(new Rect((float) ((Screen.width / 2) - (260 * scale)), 650 * scale, 118 * scale, 133 * scale), string.Empty, to_left))
+				if (GUI.Button(new Rect((Screen.width / 2) - (260 * scale), 650 * scale, 118 * scale, 133 * scale), string.Empty, to_left))
 				{
 					list_next--;
 				}
@@ -477,7 +477,7 @@ public class Menu : MonoBehaviour
 					{
 						if (Global.Zadachnik_open >= (1 + b) + (a * 3) + (9 * list_next))
 						{
-							if (GUI.Button(new Rect((float) ((Screen.width / 2) - ((((640 - (470 * b)) * scale) / 2))), (30 + (200 * a)) * scale, 170 * scale, 170 * scale), string.Empty + ((1 + b) + (a * 3) + (9 * list_next)), podlozka_zadach))
+							if (GUI.Button(new Rect((Screen.width / 2) - ((((640 - (470 * b)) * scale) / 2)), (30 + (200 * a)) * scale, 170 * scale, 170 * scale), string.Empty + ((1 + b) + (a * 3) + (9 * list_next)), podlozka_zadach))
 							{
 								Global.num_line = (b + (a * 3)) + (9 * list_next);
 								Global.lines_game = Global.lines_z[(b + (a * 3)) + (9 * list_next)];
@@ -494,7 +494,7 @@ public class Menu : MonoBehaviour
 						}
 						else
 						{
-							GUI.DrawTexture(new Rect((float) ((Screen.width / 2) - ((((640 - (470 * b)) * scale) / 2))), (30 + (200 * a)) * scale, 170 * scale, 170 * scale), (Texture) podlozka_zadach_off);
+							GUI.DrawTexture(new Rect((Screen.width / 2) - ((((640 - (470 * b)) * scale) / 2)), (30 + (200 * a)) * scale, 170 * scale, 170 * scale), podlozka_zadach_off);
 						}
 					}
 				}

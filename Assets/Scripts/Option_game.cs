@@ -66,7 +66,7 @@ public class Option_game : MonoBehaviour
 		viezd = 683;
 		ScW = Screen.width;
 		ScH = Screen.height;
-		scale = ((float) ScH) / 1280f;
+		scale = ScH / 1280f;
 		if (PlayerPrefs.GetInt("Num_skyn") != 0)
 		{
 			Num_skyn = PlayerPrefs.GetInt("Num_skyn");
@@ -87,15 +87,15 @@ public class Option_game : MonoBehaviour
 		{
 			if (Input.GetMouseButton(0))
 			{
-				if (!(((float) Input.mousePosition.y) <= (190 * scale)))
+				if (!(Input.mousePosition.y <= (190 * scale)))
 				{
 					Global.opt_game = false;
 				}
 			}
 		}
 		Global.sound = Num_sound;
-		GUI.DrawTexture(new Rect((float) ((Screen.width - (775 * scale)) + (viezd * scale)), ((float) Screen.height) - (190 * scale), 775 * scale, 186 * scale), (Texture) option_on);
-		if (GUI.Button(new Rect((float) ((Screen.width - (775 * scale)) + (viezd * scale)), ((float) Screen.height) - (195 * scale), 92 * scale, 186 * scale), string.Empty, option))
+		GUI.DrawTexture(new Rect((Screen.width - (775 * scale)) + (viezd * scale), Screen.height - (190 * scale), 775 * scale, 186 * scale), option_on);
+		if (GUI.Button(new Rect((Screen.width - (775 * scale)) + (viezd * scale), Screen.height - (195 * scale), 92 * scale, 186 * scale), string.Empty, option))
 		{
 			Global.opt_game = !Global.opt_game;
 		}
@@ -117,7 +117,7 @@ public class Option_game : MonoBehaviour
 				viezd = 683;
 			}
 		}
-		if (GUI.Button(new Rect((float) ((Screen.width - (365 * scale)) + (viezd * scale)), ((float) Screen.height) - (164 * scale), 159 * scale, 138 * scale), string.Empty, opt_skins))
+		if (GUI.Button(new Rect((Screen.width - (365 * scale)) + (viezd * scale), Screen.height - (164 * scale), 159 * scale, 138 * scale), string.Empty, opt_skins))
 		{
 			Num_skyn++;
 			if (Num_skyn > 8)
@@ -128,7 +128,7 @@ public class Option_game : MonoBehaviour
 			PlayerPrefs.SetInt("Num_skyn", Num_skyn);
 			PlayerPrefs.Save();
 		}
-		if (GUI.Button(new Rect((float) ((Screen.width - (515 * scale)) + (viezd * scale)), ((float) Screen.height) - (156 * scale), 159 * scale, 118 * scale), string.Empty, opt_bkg))
+		if (GUI.Button(new Rect((Screen.width - (515 * scale)) + (viezd * scale), Screen.height - (156 * scale), 159 * scale, 118 * scale), string.Empty, opt_bkg))
 		{
 			Num_bk++;
 			if (Num_bk > 3)
@@ -141,7 +141,7 @@ public class Option_game : MonoBehaviour
 		}
 		if (Num_sound == 1)
 		{
-			if (GUI.Button(new Rect((float) ((Screen.width - (675 * scale)) + (viezd * scale)), ((float) Screen.height) - (160 * scale), 159 * scale, 127 * scale), string.Empty, sound_on))
+			if (GUI.Button(new Rect((Screen.width - (675 * scale)) + (viezd * scale), Screen.height - (160 * scale), 159 * scale, 127 * scale), string.Empty, sound_on))
 			{
 				Num_sound = 0;
 				PlayerPrefs.SetInt("Num_sound", Num_sound);
@@ -150,14 +150,14 @@ public class Option_game : MonoBehaviour
 		}
 		if (Num_sound == 0)
 		{
-			if (GUI.Button(new Rect((float) ((Screen.width - (675 * scale)) + (viezd * scale)), ((float) Screen.height) - (160 * scale), 159 * scale, 127 * scale), string.Empty, sound_off))
+			if (GUI.Button(new Rect((Screen.width - (675 * scale)) + (viezd * scale), Screen.height - (160 * scale), 159 * scale, 127 * scale), string.Empty, sound_off))
 			{
 				Num_sound = 1;
 				PlayerPrefs.SetInt("Num_sound", Num_sound);
 				PlayerPrefs.Save();
 			}
 		}
-		if (GUI.Button(new Rect((float) ((Screen.width - (205 * scale)) + (viezd * scale)), ((float) Screen.height) - (154 * scale), 159 * scale, 113 * scale), string.Empty, Go_back))
+		if (GUI.Button(new Rect((Screen.width - (205 * scale)) + (viezd * scale), Screen.height - (154 * scale), 159 * scale, 113 * scale), string.Empty, Go_back))
 		{
 			Global.opt_game = false;
 			Application.LoadLevel("menu");
