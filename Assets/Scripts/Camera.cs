@@ -18,7 +18,7 @@ public class Camera : MonoBehaviour {
             this.time += Time.deltaTime;
             // Resets time to zero and re-enables movement once more than 0.5 seconds have built
             // up.
-            if (!(this.time <= 0.5F)) {
+            if (this.time > 0.5F) {
                 this.time = 0;
                 Global.go_move = true;
             }

@@ -41,7 +41,7 @@ public class Logo : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), logo);
-		if (Flag_preload && !(time > 0))
+		if (Flag_preload && time <= 0)
 		{
 			if (GUI.Button(new Rect((Screen.width / 2) - (((511 * scale) / 2)), 1100 * scale, 511 * scale, 158 * scale), string.Empty, button))
 			{

@@ -87,7 +87,7 @@ public class Option_game : MonoBehaviour
 		{
 			if (Input.GetMouseButton(0))
 			{
-				if (!(Input.mousePosition.y <= (190 * scale)))
+				if (Input.mousePosition.y > 190 * scale)
 				{
 					Global.opt_game = false;
 				}
@@ -103,7 +103,7 @@ public class Option_game : MonoBehaviour
 		{
 			if (Event.current.type == EventType.Repaint)
 				viezd -= speed * Time.deltaTime;
-			if (!(viezd >= 0))
+			if (viezd < 0)
 			{
 				viezd = 0;
 			}
@@ -112,7 +112,7 @@ public class Option_game : MonoBehaviour
 		{
 			if (Event.current.type == EventType.Repaint)
 				viezd += speed * Time.deltaTime;
-			if (!(viezd <= 683))
+			if (viezd > 683)
 			{
 				viezd = 683;
 			}
