@@ -466,23 +466,23 @@ public class Menu : MonoBehaviour
 					list_next--;
 				}
 			}
-			for (int a = 0; a < 3; a++)
+			for (int row = 0; row < 3; row++)
 			{
-				for (int b = 0; b < 3; b++)
+				for (int column = 0; column < 3; column++)
 				{
-					if (Global.max_z >= (1 + b) + (a * 3) + (9 * list_next))
+					if (Global.max_z >= (1 + column) + (row * 3) + (9 * list_next))
 					{
-						if (Global.Zadachnik_open >= (1 + b) + (a * 3) + (9 * list_next))
+						if (Global.Zadachnik_open >= (1 + column) + (row * 3) + (9 * list_next))
 						{
-							if (GUI.Button(new Rect((Screen.width / 2) - ((((640 - (470 * b)) * scale) / 2)), (30 + (200 * a)) * scale, 170 * scale, 170 * scale), string.Empty + ((1 + b) + (a * 3) + (9 * list_next)), podlozka_zadach))
+							if (GUI.Button(new Rect((Screen.width / 2) - ((((640 - (470 * column)) * scale) / 2)), (30 + (200 * row)) * scale, 170 * scale, 170 * scale), string.Empty + ((1 + column) + (row * 3) + (9 * list_next)), podlozka_zadach))
 							{
-								Global.num_line = (b + (a * 3)) + (9 * list_next);
-								Global.lines_game = Global.lines_z[(b + (a * 3)) + (9 * list_next)];
+								Global.num_line = (column + (row * 3)) + (9 * list_next);
+								Global.lines_game = Global.lines_z[(column + (row * 3)) + (9 * list_next)];
 								JsJester.Js_maxDepth = 900;
 								Global.new_game_poz = 2;
 								Global.player_wite = 1;
-								Debug.Log("Game num: " + ((b + (a * 3)) + (9 * list_next)));
-								Debug.Log("Game code: " + Global.lines_z[(b + (a * 3)) + (9 * list_next)]);
+								Debug.Log("Game num: " + ((column + (row * 3)) + (9 * list_next)));
+								Debug.Log("Game code: " + Global.lines_z[(column + (row * 3)) + (9 * list_next)]);
 								Global.game_play_num = 2;
 								Global.skin_figure = PlayerPrefs.GetInt("Num_skyn");
 								Global.skin_on = PlayerPrefs.GetInt("Num_bk");
@@ -491,7 +491,7 @@ public class Menu : MonoBehaviour
 						}
 						else
 						{
-							GUI.DrawTexture(new Rect((Screen.width / 2) - ((((640 - (470 * b)) * scale) / 2)), (30 + (200 * a)) * scale, 170 * scale, 170 * scale), podlozka_zadach_off);
+							GUI.DrawTexture(new Rect((Screen.width / 2) - ((((640 - (470 * column)) * scale) / 2)), (30 + (200 * row)) * scale, 170 * scale, 170 * scale), podlozka_zadach_off);
 						}
 					}
 				}
